@@ -1,0 +1,15 @@
+using System;
+
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Event data carrying the custom native template ad behind the event.
+    /// </summary>
+    public class CustomNativeEventArgs : EventArgs
+    {
+        public CustomNativeTemplateAd nativeAd {
+            get;
+            set;
+        }
+    }
+}
