@@ -769,9 +769,8 @@ public class Cutting_Scene : MonoBehaviour
 
 	private void bowl3ddrag()
 	{
-		// dresscounter was already reset in Start; it is cleared again before the M1/M2 drags,
-		// presumably because the preceding t1/t2 drags share it.
-		GameManager.Instance.dresscounter = 0;
+		// colourcounter counts the M1/M2 drops, so it is cleared before they become draggable.
+		GameManager.Instance.colourcounter = 0;
 
 		GameObject.Find("M1").AddComponent<DDrag>();
 

@@ -473,9 +473,6 @@ public class decoration_scene  : MonoBehaviour {
 		Checked();		
 	}
 	
-	/// <summary>
-	/// In action1, func 11 re-enables all seven part2 buttons, including patties itself.
-	/// </summary>
 	void patties_button()
 	{
 		func = 11;
@@ -759,7 +756,6 @@ public class decoration_scene  : MonoBehaviour {
 			GameObject.Find("apple_button").GetComponent<tk2dButton>().enabled = true; 
 			GameObject.Find("burger_button").GetComponent<tk2dButton>().enabled = true; 
 			GameObject.Find("sandwich_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("patties_button").GetComponent<tk2dButton>().enabled = true; 
 			GameObject.Find("juice_button").GetComponent<tk2dButton>().enabled = true; 
 			GameObject.Find("salad_button").GetComponent<tk2dButton>().enabled = true; 
 			GameObject.Find("drink_button").GetComponent<tk2dButton>().enabled = true; 
