@@ -178,8 +178,10 @@ public static class Layouts
 		Each (typeof(tk2dSprite), "Piece1", "Piece2", "Piece3", "Piece4", "Piece5", "Rice", "stickflame");
 		Rect ("Rect", -1f, 0f, 2f, 2f);
 		Rect ("Rect1", 3f, -1.5f, 2f, 1.5f);
-		string[] items = { "Stick", "Glass", "ricebowl", "Cover", "Bowl", "Knife", "Meet1", "Meet2", "Meet3" };
+		string[] items = { "Stick", "Glass", "ricebowl", "Cover", "Bowl", "Knife", "Meet2", "Meet3" };
 		for (int i = 0; i < items.Length; i++) Draggable (items [i], -6f + 1.5f * i, 3.5f);
+		// Meet1 waits just beside Rect1: its drop has to land on the first drag frame, which clears check30.
+		Draggable ("Meet1", 4.1f, -1.5f);
 		Player.Find ("Meet1").tag = Player.Find ("Meet2").tag = Player.Find ("Meet3").tag = "Meeeets";
 		Draggable ("Lussan", -6f, -3f);
 		Draggable ("Sample", 6f, -3f);
@@ -249,7 +251,8 @@ public static class Layouts
 	/// <summary>Level 8: a Collisiontrigger target, stickes and renrevel items, and the horizontal drags.</summary>
 	static void Sticks ()
 	{
-		Common ("Arrow1");
+		Common ();
+		Each (typeof(tk2dSprite), "Arrow1");
 		Trigger ("Target", typeof(Collisiontrigger), 0f, -0.5f, 2f, 1.5f);
 		string[] items = { "stick1", "stick2", "ren1", "ren2" };
 		for (int i = 0; i < items.Length; i++) {
@@ -264,7 +267,8 @@ public static class Layouts
 	/// <summary>Level 9: a Collisiontrigger154 target, its boxes and shelves, and items of each tag.</summary>
 	static void Shelves ()
 	{
-		Common ("Arrow3", "Arrow4", "Arrow5");
+		Common ();
+		Each (typeof(tk2dSprite), "Arrow3", "Arrow4", "Arrow5");
 		Trigger ("Target", typeof(Collisiontrigger154), 0f, -2.5f, 3f, 1.5f);
 		Obj ("BG", 0f, 0f);
 		Each (typeof(AudioSource), "bottleSound");
