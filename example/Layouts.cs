@@ -74,9 +74,9 @@ public static class Layouts
 		for (int i = 0; i < path.nodes.Length; i++) path.nodes [i] = new Vector3 (xy [2 * i], xy [2 * i + 1], 0f);
 	}
 
-	static GameObject Trigger (string name, Type script, float x, float y, float width, float height)
+	/// <summary>Makes the object's BoxCollider2D a trigger of that size.</summary>
+	static GameObject Trigger (GameObject o, float width, float height)
 	{
-		GameObject o = Obj (name, x, y, script, typeof(BoxCollider2D));
 		o.GetComponent<BoxCollider2D> ().isTrigger = true;
 		o.GetComponent<BoxCollider2D> ().size = new Vector2 (width, height);
 		return o;
@@ -107,10 +107,7 @@ public static class Layouts
 		Button ("Next_button", scene, "Next_buttonAction", 9f, -3f);
 		Hidden (Obj ("Chulha1", -1.2f, -1.8f, typeof(tk2dSpriteAnimator)));
 		GameObject pan = Obj ("pan", -9f, -1.2f);
-		GameObject pantrigger = Child (pan, "Collider", 0f, 0f, typeof(Pantrigger), typeof(BoxCollider2D));
-		pantrigger.GetComponent<BoxCollider2D> ().isTrigger = true;
-		pantrigger.GetComponent<BoxCollider2D> ().size = new Vector2 (2f, 1.2f);
-		pantrigger.GetComponent<BoxCollider2D> ().enabled = false;
+		Trigger (Child (pan, "Collider", 0f, 0f, typeof(Pantrigger), typeof(BoxCollider2D)), 2f, 1.2f).GetComponent<BoxCollider2D> ().enabled = false;
 		Path ("path123", -5f, -1.2f, -1.2f, -1.2f);
 		Hidden (Obj ("Oillayer", -1.2f, -1.2f));
 		Hidden (Obj ("Oillayer1", -1.2f, -1.2f));
@@ -253,7 +250,7 @@ public static class Layouts
 	{
 		Common ();
 		Each (typeof(tk2dSprite), "Arrow1");
-		Trigger ("Target", typeof(Collisiontrigger), 0f, -0.5f, 2f, 1.5f);
+		Trigger (Obj ("Target", 0f, -0.5f, typeof(Collisiontrigger), typeof(BoxCollider2D)), 2f, 1.5f);
 		string[] items = { "stick1", "stick2", "ren1", "ren2" };
 		for (int i = 0; i < items.Length; i++) {
 			GameObject item = Draggable (items [i], -4f + 2f * i, 3f);
@@ -269,7 +266,7 @@ public static class Layouts
 	{
 		Common ();
 		Each (typeof(tk2dSprite), "Arrow3", "Arrow4", "Arrow5");
-		Trigger ("Target", typeof(Collisiontrigger154), 0f, -2.5f, 3f, 1.5f);
+		Trigger (Obj ("Target", 0f, -2.5f, typeof(Collisiontrigger154), typeof(BoxCollider2D)), 3f, 1.5f);
 		Obj ("BG", 0f, 0f);
 		Each (typeof(AudioSource), "bottleSound");
 		Each (typeof(tk2dSprite), "MainLayers");

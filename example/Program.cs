@@ -45,7 +45,7 @@ public static class Program
 	}
 
 	/// <summary>One line of the object's state and what each component holds.</summary>
-	public static string Show (GameObject o)
+	static string Show (GameObject o)
 	{
 		Transform t = o.transform;
 		string line = string.Format (CultureInfo.InvariantCulture, "{0}: {1} at ({2:0.##}, {3:0.##}) scale ({4:0.##}, {5:0.##}) z-rotation {6:0.#}",
