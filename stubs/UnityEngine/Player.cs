@@ -108,7 +108,7 @@ namespace UnityEngine
 
 		static void Pointer (GameObject target, string message)
 		{
-			if (!target.activeInHierarchy) return;
+			if (target.destroyed || !target.activeInHierarchy) return;
 			foreach (MonoBehaviour behaviour in target.components.OfType<MonoBehaviour> ().ToList ())
 				if (behaviour.enabled) Call (behaviour, message);
 		}
