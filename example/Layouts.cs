@@ -175,10 +175,8 @@ public static class Layouts
 		Each (typeof(tk2dSprite), "Piece1", "Piece2", "Piece3", "Piece4", "Piece5", "Rice", "stickflame");
 		Rect ("Rect", -1f, 0f, 2f, 2f);
 		Rect ("Rect1", 3f, -1.5f, 2f, 1.5f);
-		string[] items = { "Stick", "Glass", "ricebowl", "Cover", "Bowl", "Knife", "Meet2", "Meet3" };
+		string[] items = { "Stick", "Glass", "ricebowl", "Cover", "Bowl", "Knife", "Meet2", "Meet3", "Meet1" };
 		for (int i = 0; i < items.Length; i++) Draggable (items [i], -6f + 1.5f * i, 3.5f);
-		// Meet1 waits just beside Rect1: its drop has to land on the first drag frame, which clears check30.
-		Draggable ("Meet1", 4.1f, -1.5f);
 		Player.Find ("Meet1").tag = Player.Find ("Meet2").tag = Player.Find ("Meet3").tag = "Meeeets";
 		Draggable ("Lussan", -6f, -3f);
 		Draggable ("Sample", 6f, -3f);

@@ -59,8 +59,8 @@ public class Collisiontrigger154 : MonoBehaviour {
 		GameManager.Instance.check28 = false;
 		GameManager.Instance.check29 = false;
 
-		// i and j count dropped bottles of each kind and index children of "Box" and "Box1", so
-		// they must start at zero.
+		// i and j count dropped bottles of each kind for the shelf moves, so they must start at
+		// zero.
 		GameManager.Instance.i = 0;
 		GameManager.Instance.j = 0;
 		GameManager.Instance.counter = 0;
@@ -73,43 +73,47 @@ public class Collisiontrigger154 : MonoBehaviour {
 	void Update (){
 
 		}
-	void moveBackgrounds1(){
+	void moveBackgrounds1(GameObject bottle){
+		Destroy(bottle, 0.8f);
 		Invoke ("scalinfgs",0.8f);
 	}
 	/// <summary>
-	/// Runs 0.8 s after the drop tween ends: removes the dropped bottle and shows the matching
-	/// child of "Box" at index i.
+	/// Runs 0.8 s after the drop tween ends, as the landed bottle is removed: shows the next child
+	/// of "Box", counted by this script's own i (the first drop shows child 1), so each drop gets
+	/// its own slot.
 	/// </summary>
 	void scalinfgs(){
 		
-		Destroy(other1.gameObject);
-		GameObject.Find("Box").transform.GetChild(GameManager.Instance.i).transform.localScale = new Vector3(1f,1f,1f);
+		i++;
+		GameObject.Find("Box").transform.GetChild(i).transform.localScale = new Vector3(1f,1f,1f);
 		// At i == 30 the child just shown is hidden again; "Box" must have more than 30 children
 		// or GetChild throws.
-		if(GameManager.Instance.i == 30) {
-			GameObject.Find("Box").transform.GetChild(GameManager.Instance.i).transform.localScale = new Vector3(0f,0f,0f);
+		if(i == 30) {
+			GameObject.Find("Box").transform.GetChild(i).transform.localScale = new Vector3(0f,0f,0f);
 			
 		}
 		
 		
 	}
-	void moveBackgrounds123(){
+	void moveBackgrounds123(GameObject bottle){
+		Destroy(bottle, 0.4f);
 		Invoke ("scalinfgs123",0.4f);
 	}
 	
 	
 	
 	/// <summary>
-	/// Same as scalinfgs for the second bottle kind, using "Box1" and counter j after a 0.4 s wait.
+	/// Same as scalinfgs for the second bottle kind, using "Box1" and this script's j after a 0.4 s
+	/// wait.
 	/// </summary>
 	void scalinfgs123(){
 		
-		Destroy(other1.gameObject);
-		GameObject.Find("Box1").transform.GetChild(GameManager.Instance.j).transform.localScale = new Vector3(1f,1f,1f);
+		j++;
+		GameObject.Find("Box1").transform.GetChild(j).transform.localScale = new Vector3(1f,1f,1f);
 		
 		
-		if(GameManager.Instance.j == 30) {
-			GameObject.Find("Box1").transform.GetChild(GameManager.Instance.j).transform.localScale = new Vector3(0f,0f,0f);
+		if(j == 30) {
+			GameObject.Find("Box1").transform.GetChild(j).transform.localScale = new Vector3(0f,0f,0f);
 			
 		}
 		
@@ -142,12 +146,10 @@ public class Collisiontrigger154 : MonoBehaviour {
 			
 			Destroy (other.gameObject.GetComponent<iTween>());
 
-			// other1 keeps the latest dropped bottle so the delayed callback can destroy it; a
-			// second drop within the delay overwrites it and the earlier bottle stays.
+			// The tween hands this bottle to its delayed callback, which destroys it, so a second
+			// drop within the delay can't take its place.
 			other1 = other.gameObject;
 			Destroy (other1.GetComponent<ScaleBtnEffect12> ());
-			// i is raised before the tween so scalinfgs, which runs later, reveals the slot for
-			// this drop: the first drop shows child 1, not child 0.
 			GameManager.Instance.i++;
 			GameObject.Find("bottleSound").GetComponent<AudioSource>().Play();
 			
@@ -159,7 +161,7 @@ public class Collisiontrigger154 : MonoBehaviour {
 			other.gameObject.transform.parent = this.gameObject.transform;
 			// oncomplete calls moveBackgrounds1 on this object, which starts the reveal chain once
 			// the bottle lands.
-			iTween.MoveTo (other1.gameObject, iTween.Hash ("y", -0.67f, "time", 1f,"delay",0.4f, "looptype", iTween.LoopType.none, "oncomplete", "moveBackgrounds1", "oncompletetarget", this.gameObject));
+			iTween.MoveTo (other1.gameObject, iTween.Hash ("y", -0.67f, "time", 1f,"delay",0.4f, "looptype", iTween.LoopType.none, "oncomplete", "moveBackgrounds1", "oncompletetarget", this.gameObject, "oncompleteparams", other1));
 			// At 9, 15, 22 and 28 drops the "Bottles" shelf scrolls right to bring the next items
 			// on screen.
 			if (GameManager.Instance.i == 9) {
@@ -208,7 +210,7 @@ public class Collisiontrigger154 : MonoBehaviour {
 			other.gameObject.transform.localPosition = new Vector2 (-3.862751f, 0.9598413f);
 			other.gameObject.transform.localScale = new Vector3(0.7f,0.7f,0.7f);
 			other.gameObject.transform.parent = this.gameObject.transform;
-			iTween.MoveTo (other.gameObject, iTween.Hash ("y", -0.67f, "time", 1f, "looptype", iTween.LoopType.none, "oncomplete", "moveBackgrounds123", "oncompletetarget", this.gameObject));
+			iTween.MoveTo (other.gameObject, iTween.Hash ("y", -0.67f, "time", 1f, "looptype", iTween.LoopType.none, "oncomplete", "moveBackgrounds123", "oncompletetarget", this.gameObject, "oncompleteparams", other1));
 			
 			if (GameManager.Instance.j == 9) {
 				iTween.MoveTo (GameObject.Find ("Bottlesss1"), iTween.Hash ("x", 12.4f, "time", 2f, "delay", 0.4f, "easeType", iTween.EaseType.easeOutBack, "looptype", iTween.LoopType.none));

@@ -820,9 +820,7 @@ void OnMouseDrag()
 	
 	if (Application.loadedLevel == 4)
 	{
-		// In scene 4, check30 gates the whole block. The Meet2 and Meet3 checks sit inside the
-		// Meet1 condition, so they never match, since the name cannot be both. check30 is cleared
-		// on the first drag frame of Meet1, whether or not it landed.
+		// In scene 4, check30 gates Meet1's drop, and the drop clears it.
 		if (GameManager.Instance.check30 && transform.gameObject.transform.name == "Meet1") 
 		{
 			if(curPosition.x > GameObject.Find ("Rect1").GetComponent<Renderer>().bounds.min.x){
@@ -841,10 +839,12 @@ void OnMouseDrag()
 							iTween.MoveTo(GameObject.Find ("Meet1"), iTween.Hash("x", 3.866932f,"y", -1.1f, "time", 0.5f,"islocal",true, "delay", 0,"easetype", iTween.EaseType.linear));
 							GameObject.Find("ClickSound").GetComponent<AudioSource>().Play();
 							GameManager.Instance.check15 = true;
+							GameManager.Instance.check30 = false;
 						}
 					}
 				}
 			}
+		}
 			if (transform.gameObject.transform.name == "Meet2") 
 			{
 				if(curPosition.x > GameObject.Find ("Rect1").GetComponent<Renderer>().bounds.min.x){
@@ -887,10 +887,6 @@ void OnMouseDrag()
 						}
 					}
 				}
-				// This runs on every drag frame of Meet1 while check30 holds. Once cleared, Meet1
-				// can no longer be dropped until something sets check30 again.
-				GameManager.Instance.check30 = false;
-		}
 		
 		if (transform.gameObject.transform.name == "Glass") 
 		{
@@ -1082,12 +1078,13 @@ void OnMouseDrag()
 							GameObject.Find ("Arrow8").GetComponent<tk2dSprite>().color = new Color (1f, 1f, 1f, 0f);
 							iTween.MoveTo(GameObject.Find ("Meet1"), iTween.Hash("x", 5.845273f,"y", -0.1145759f, "time", 0.5f,"islocal",true, "delay", 0,"easetype", iTween.EaseType.linear));
 							GameObject.Find("ClickSound").GetComponent<AudioSource>().Play();
-							GameManager.Instance.check15 = true;
+							GameManager.Instance.check14 = true;
 							GameObject.Find ("Arrow4").GetComponent<tk2dSprite>().color = new Color (1f, 1f, 1f, 1f);
-							// check15, check16 and check17 mark Meet1, Meet2 and Meet3 placed.
+							// check14, check16 and check17 mark Meet1, Meet2 and Meet3 placed.
+							// The other drops here clear check15, so Meet1 has a flag of its own.
 							// Arrow4 is shown after each drop and hidden once all three are true.
 							// The pieces may land in any order.
-							if(GameManager.Instance.check15 == true && GameManager.Instance.check16 == true && GameManager.Instance.check17 == true){
+							if(GameManager.Instance.check14 == true && GameManager.Instance.check16 == true && GameManager.Instance.check17 == true){
 								GameObject.Find ("Arrow4").GetComponent<tk2dSprite>().color = new Color (1f, 1f, 1f, 0f);
 							}
 						}
@@ -1110,7 +1107,7 @@ void OnMouseDrag()
 							GameObject.Find("ClickSound").GetComponent<AudioSource>().Play();
 							GameManager.Instance.check16 = true;
 							GameObject.Find ("Arrow4").GetComponent<tk2dSprite>().color = new Color (1f, 1f, 1f, 1f);
-							if(GameManager.Instance.check15 == true && GameManager.Instance.check16 == true && GameManager.Instance.check17 == true){
+							if(GameManager.Instance.check14 == true && GameManager.Instance.check16 == true && GameManager.Instance.check17 == true){
 								GameObject.Find ("Arrow4").GetComponent<tk2dSprite>().color = new Color (1f, 1f, 1f, 0f);
 							}
 						}
@@ -1133,7 +1130,7 @@ void OnMouseDrag()
 							GameObject.Find("ClickSound").GetComponent<AudioSource>().Play();
 							GameManager.Instance.check17 = true;
 							GameObject.Find ("Arrow4").GetComponent<tk2dSprite>().color = new Color (1f, 1f, 1f, 1f);
-							if(GameManager.Instance.check15 == true && GameManager.Instance.check16 == true && GameManager.Instance.check17 == true){
+							if(GameManager.Instance.check14 == true && GameManager.Instance.check16 == true && GameManager.Instance.check17 == true){
 								GameObject.Find ("Arrow4").GetComponent<tk2dSprite>().color = new Color (1f, 1f, 1f, 0f);
 							}
 						}

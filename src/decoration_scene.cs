@@ -13,9 +13,9 @@ public class decoration_scene  : MonoBehaviour {
 	private GameObject samosa, cookie, kulfa, candy, toffee, rose, shami, burger, sandwich, apple, patties, juice, salad, drink, part1, part2;
 	
 	/// <summary>
-	/// func records which button was pressed last, so that action1, fired when that item's flight
-	/// ends, knows which buttons to turn back on. Values 1-7 are the part1 buttons and 8-14 the
-	/// part2 buttons, in the order their handlers appear below.
+	/// func records which button was pressed; that item's flight hands it on to action1, fired when
+	/// the flight ends, so it knows which buttons to turn back on. Values 1-7 are the part1 buttons
+	/// and 8-14 the part2 buttons, in the order their handlers appear below.
 	/// </summary>
 	int func, count, count1, count2;
 	
@@ -110,7 +110,7 @@ public class decoration_scene  : MonoBehaviour {
 			
 		// The oncomplete callback is sent to this object, not to the clone, which is why action1
 		// lives here.
-		iTween.MoveTo(samosa.gameObject, iTween.Hash("path", iTweenPath.GetPath("path1"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(samosa.gameObject, iTween.Hash("path", iTweenPath.GetPath("path1"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 		
 		// Destroy is only reached when the flag says the item was placed, so the field holds an
 		// instance. When the flag is false, the field may still be null.
@@ -151,7 +151,7 @@ public class decoration_scene  : MonoBehaviour {
 		 
 		iTween.ScaleTo(cookie.gameObject, iTween.Hash("x",1f, "y",1f, "time",1f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 		
-		iTween.MoveTo(cookie.gameObject, iTween.Hash("path", iTweenPath.GetPath("path2"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(cookie.gameObject, iTween.Hash("path", iTweenPath.GetPath("path2"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 		
 		// Clearing these flags means later handlers will not try to destroy a samosa or kulfa
 		// through them. Cookie's handler destroys no instances itself.
@@ -186,7 +186,7 @@ public class decoration_scene  : MonoBehaviour {
 		
 		iTween.ScaleTo(kulfa.gameObject, iTween.Hash("x",1f, "y",1f, "delay", 0.25f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 		
-		iTween.MoveTo(kulfa.gameObject, iTween.Hash("path", iTweenPath.GetPath("path3"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(kulfa.gameObject, iTween.Hash("path", iTweenPath.GetPath("path3"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 
 		// Only the flags are cleared; any cookie or samosa already on the table stays.
 		GameManager.Instance.cookie = false;
@@ -220,7 +220,7 @@ public class decoration_scene  : MonoBehaviour {
 		
 		iTween.ScaleTo(candy.gameObject, iTween.Hash("x",1f, "y",1f, "delay", 0.25f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 		
-		iTween.MoveTo(candy.gameObject, iTween.Hash("path", iTweenPath.GetPath("path4"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(candy.gameObject, iTween.Hash("path", iTweenPath.GetPath("path4"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 		
 		count2++;
 		Checked();		
@@ -250,7 +250,7 @@ public class decoration_scene  : MonoBehaviour {
 		
 		iTween.ScaleTo(toffee.gameObject, iTween.Hash("x",1f, "y",1f, "delay", 0.25f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 		
-		iTween.MoveTo(toffee.gameObject, iTween.Hash("path", iTweenPath.GetPath("path5"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(toffee.gameObject, iTween.Hash("path", iTweenPath.GetPath("path5"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 		
 		// The drink and juice flags are left set after these destroys. A later juice or drink pick
 		// will test them again against the destroyed object.
@@ -295,7 +295,7 @@ public class decoration_scene  : MonoBehaviour {
 		
 		iTween.ScaleTo(shami.gameObject, iTween.Hash("x",1f, "y",1f, "delay", 0.25f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 		
-		iTween.MoveTo(shami.gameObject, iTween.Hash("path", iTweenPath.GetPath("path6"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(shami.gameObject, iTween.Hash("path", iTweenPath.GetPath("path6"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 		
 		if(GameManager.Instance.samosa)
 		{
@@ -335,7 +335,7 @@ public class decoration_scene  : MonoBehaviour {
 		
 		iTween.ScaleTo(rose.gameObject, iTween.Hash("x",1f, "y",1f, "delay", 0.25f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 		
-		iTween.MoveTo(rose.gameObject, iTween.Hash("path", iTweenPath.GetPath("path7"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(rose.gameObject, iTween.Hash("path", iTweenPath.GetPath("path7"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 		
 		if(GameManager.Instance.samosa)
 		{
@@ -377,7 +377,7 @@ public class decoration_scene  : MonoBehaviour {
 		
 		iTween.ScaleTo(burger.gameObject, iTween.Hash("x",1f, "y",1f, "delay", 0.25f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 		
-		iTween.MoveTo(burger.gameObject, iTween.Hash("path", iTweenPath.GetPath("path8"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(burger.gameObject, iTween.Hash("path", iTweenPath.GetPath("path8"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 		
 		
 		if(GameManager.Instance.sandwich)
@@ -420,7 +420,7 @@ public class decoration_scene  : MonoBehaviour {
 		
 		iTween.ScaleTo(sandwich.gameObject, iTween.Hash("x",1f, "y",1f, "delay", 0.25f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 		
-		iTween.MoveTo(sandwich.gameObject, iTween.Hash("path", iTweenPath.GetPath("path9"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(sandwich.gameObject, iTween.Hash("path", iTweenPath.GetPath("path9"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 		
 		
 		if(GameManager.Instance.burger)
@@ -463,7 +463,7 @@ public class decoration_scene  : MonoBehaviour {
 		
 		iTween.ScaleTo(apple.gameObject, iTween.Hash("x",1f, "y",1f, "delay", 0.25f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 		
-		iTween.MoveTo(apple.gameObject, iTween.Hash("path", iTweenPath.GetPath("path10"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(apple.gameObject, iTween.Hash("path", iTweenPath.GetPath("path10"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 		
 		// Turns the clone back to zero z-rotation during the flight. This has an effect only if
 		// the template is tilted.
@@ -495,7 +495,7 @@ public class decoration_scene  : MonoBehaviour {
 		
 		iTween.ScaleTo(patties.gameObject, iTween.Hash("x",1f, "y",1f, "delay", 0.25f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 		
-		iTween.MoveTo(patties.gameObject, iTween.Hash("path", iTweenPath.GetPath("path11"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(patties.gameObject, iTween.Hash("path", iTweenPath.GetPath("path11"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 		
 		iTween.RotateTo(patties.gameObject, iTween.Hash("z", 0.0f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 		
@@ -540,7 +540,7 @@ public class decoration_scene  : MonoBehaviour {
 		
 		iTween.ScaleTo(juice.gameObject, iTween.Hash("x",1f, "y",1f, "delay", 0.25f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 		
-		iTween.MoveTo(juice.gameObject, iTween.Hash("path", iTweenPath.GetPath("path12"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(juice.gameObject, iTween.Hash("path", iTweenPath.GetPath("path12"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 		
 		if(GameManager.Instance.drink)
 		{
@@ -579,7 +579,7 @@ public class decoration_scene  : MonoBehaviour {
 		
 		iTween.ScaleTo(salad.gameObject, iTween.Hash("x",1f, "y",1f, "delay", 0.25f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 
-		iTween.MoveTo(salad.gameObject, iTween.Hash("path", iTweenPath.GetPath("path13"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(salad.gameObject, iTween.Hash("path", iTweenPath.GetPath("path13"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 		
 		iTween.RotateTo(salad.gameObject, iTween.Hash("z", 0.0f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 		
@@ -612,7 +612,7 @@ public class decoration_scene  : MonoBehaviour {
 		
 		iTween.ScaleTo(drink.gameObject, iTween.Hash("x",1f, "y",1f, "delay", 0.25f, "time",0.75f, "easeType",iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none));
 
-		iTween.MoveTo(drink.gameObject, iTween.Hash("path", iTweenPath.GetPath("path14"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject));
+		iTween.MoveTo(drink.gameObject, iTween.Hash("path", iTweenPath.GetPath("path14"), "time", 1.0f, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.none, "oncomplete", "action1", "oncompletetarget", gameObject, "oncompleteparams", func));
 		
 		if(GameManager.Instance.juice)
 		{
@@ -641,154 +641,154 @@ public class decoration_scene  : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// This is the oncomplete target of every item's MoveTo. It re-enables the current menu's
-	/// buttons except the one whose item just landed, so each item can be picked only once. Only
-	/// one branch matches, because func holds a single value.
+	/// This is the oncomplete target of every item's MoveTo. It re-enables the landed item's menu
+	/// buttons except its own, so each item can be picked only once. The buttons are found under
+	/// their menu, which may have been hidden during the flight.
 	/// </summary>
-	void action1()
+	void action1(int func)
 	{
 		if(func==1)
 		{
-			GameObject.Find("kulfa_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("cookie_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("candy_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("toffee_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("shami_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("rose_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("kulfa_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("cookie_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("candy_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("toffee_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("shami_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("rose_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 		
 		if(func==2)
 		{
-			GameObject.Find("samosa_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("kulfa_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("candy_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("toffee_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("shami_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("rose_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("samosa_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("kulfa_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("candy_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("toffee_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("shami_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("rose_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 		
 		if(func==3)		
 		{	
-			GameObject.Find("samosa_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("cookie_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("candy_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("toffee_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("shami_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("rose_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("samosa_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("cookie_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("candy_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("toffee_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("shami_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("rose_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 		
 		
 		if(func==4)
 		{
-			GameObject.Find("samosa_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("kulfa_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("cookie_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("toffee_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("shami_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("rose_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("samosa_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("kulfa_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("cookie_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("toffee_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("shami_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("rose_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 		
 		
 		if(func==5)
 		{
-			GameObject.Find("samosa_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("kulfa_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("cookie_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("candy_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("shami_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("rose_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("samosa_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("kulfa_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("cookie_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("candy_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("shami_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("rose_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 		
 		
 		if(func==6)
 		{
-			GameObject.Find("samosa_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("kulfa_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("cookie_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("candy_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("toffee_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("rose_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("samosa_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("kulfa_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("cookie_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("candy_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("toffee_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("rose_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 		
 		
 		if(func==7)
 		{
-			GameObject.Find("samosa_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("kulfa_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("cookie_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("candy_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("toffee_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("shami_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("samosa_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("kulfa_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("cookie_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("candy_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("toffee_button").GetComponent<tk2dButton>().enabled = true; 
+			part1.transform.Find("shami_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 		
 		if(func==8)
 		{
-			GameObject.Find("sandwich_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("apple_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("patties_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("juice_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("salad_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("drink_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("sandwich_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("apple_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("patties_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("juice_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("salad_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("drink_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 		
 		if(func==9)
 		{
-			GameObject.Find("burger_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("apple_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("patties_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("juice_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("salad_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("drink_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("burger_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("apple_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("patties_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("juice_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("salad_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("drink_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 		
 		if(func==10)
 		{
-			GameObject.Find("burger_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("sandwich_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("patties_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("juice_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("salad_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("drink_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("burger_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("sandwich_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("patties_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("juice_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("salad_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("drink_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 		
 		if(func==11)
 		{
-			GameObject.Find("apple_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("burger_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("sandwich_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("juice_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("salad_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("drink_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("apple_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("burger_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("sandwich_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("juice_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("salad_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("drink_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 		
 		if(func==12)
 		{
-			GameObject.Find("apple_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("burger_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("sandwich_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("patties_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("salad_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("drink_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("apple_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("burger_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("sandwich_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("patties_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("salad_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("drink_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 		
 		if(func==13)
 		{
-			GameObject.Find("apple_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("burger_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("sandwich_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("patties_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("juice_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("drink_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("apple_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("burger_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("sandwich_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("patties_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("juice_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("drink_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 		
 		if(func==14)
 		{
-			GameObject.Find("apple_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("burger_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("sandwich_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("patties_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("juice_button").GetComponent<tk2dButton>().enabled = true; 
-			GameObject.Find("salad_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("apple_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("burger_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("sandwich_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("patties_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("juice_button").GetComponent<tk2dButton>().enabled = true; 
+			part2.transform.Find("salad_button").GetComponent<tk2dButton>().enabled = true; 
 		}
 	}
 	

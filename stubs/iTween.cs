@@ -1,6 +1,7 @@
 // Replacement for iTween, the tweening package, written from the scripts' calls: each tween is one
 // iTween component on its object that moves, scales, rotates or shakes it over Player's time and
-// then sends its oncomplete message. iTweenPath holds the named paths a scene places.
+// then sends its oncomplete message (with oncompleteparams). iTweenPath holds the named paths a
+// scene places.
 using System;
 using System.Collections;
 using System.Linq;
@@ -97,7 +98,7 @@ public class iTween : MonoBehaviour
 		enabled = false;
 		if (args.ContainsKey ("oncomplete")) {
 			GameObject target = args ["oncompletetarget"] as GameObject ?? gameObject;
-			target.SendMessage ((string)args ["oncomplete"]);
+			target.SendMessage ((string)args ["oncomplete"], args ["oncompleteparams"]);
 		}
 	}
 

@@ -8,7 +8,7 @@ public class DropTests : Play
 	static void NoFlags ()
 	{
 		GameManager flags = GameManager.Instance;
-		flags.check10 = flags.check15 = flags.check16 = flags.check17 = flags.check18 = flags.check21 = false;
+		flags.check10 = flags.check14 = flags.check15 = flags.check16 = flags.check17 = flags.check18 = flags.check21 = false;
 		flags.check25 = flags.check26 = flags.check28 = flags.check30 = false;
 	}
 
@@ -70,12 +70,15 @@ public class DropTests : Play
 	{
 		NoFlags ();
 		Load (4);
-		Drag ("Meet1", 2.1f, -1.5f);
-		AssertAt ("Meet1", 4.1f, -1.5f);
+		Drag ("Meet1", 3f, -1.5f);
+		AssertAt ("Meet1", 6f, 3.5f);
 		GameManager.Instance.check30 = true;
-		Drag ("Meet1", 2.1f, -1.5f);
+		Drag ("Meet1", 3f, -1.5f);
+		Drag ("Meet2", 3f, -1.5f);
 		Wait (1f);
 		AssertAt ("Meet1", 3.866932f, -1.1f);
+		AssertAt ("Meet2", 3.866932f, -1.1f);
+		Assert.False (GameManager.Instance.check30);
 		GameManager.Instance.check10 = true;
 		Drag ("Lussan", -1f, 0f);
 		AssertAt ("Lussan", -6f, -3f);

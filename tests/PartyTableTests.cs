@@ -22,9 +22,10 @@ public class PartyTableTests : Play
 		Pick ("burger", "apple");
 		Assert.Equal (0f, Alpha ("next_button"));
 		Assert.False (Enabled ("next_button"));
-		Pick ("salad");
+		Tap ("salad_button");
 		Assert.Equal (1f, Alpha ("next_button"));
 		Tap ("next_button");
+		Wait (1.2f);
 		Drag ("G1", 1f, 1f);
 		AssertAt ("G1", 1f, 1f);
 		Tap ("next_button1");
@@ -43,5 +44,13 @@ public class PartyTableTests : Play
 		Pick ("patties");
 		Assert.False (Enabled ("patties_button"));
 		foreach (string other in new [] { "burger", "sandwich", "apple", "juice", "salad", "drink" }) Assert.True (Enabled (other + "_button"));
+		// A menu switched, and an item of the other menu picked, while the first item still flies.
+		Load (6);
+		Tap ("samosa_button");
+		Tap ("more_button");
+		Pick ("burger");
+		Tap ("less_button");
+		Assert.True (Enabled ("kulfa_button"));
+		Assert.False (Enabled ("samosa_button"));
 	}
 }

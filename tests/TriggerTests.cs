@@ -34,6 +34,16 @@ public class TriggerTests : Play
 		Assert.Null (Find ("Fillbottle_1"));
 		Assert.Equal (1f, Find ("Box").transform.GetChild (1).localScale.x);
 		Assert.Equal (0f, Find ("Box").transform.GetChild (2).localScale.x);
+		// A second bottle dropped before the first one's reveal: each reveal takes its own bottle and slot.
+		foreach (string tag in new [] { "Fillbottle", "Fillbottle1" }) {
+			int first = tag == "Fillbottle" ? 2 : 1;
+			Drop (tag + "_" + first, 0.3f);
+			Drop (tag + "_" + (first + 1), 3f);
+			Assert.Null (Find (tag + "_" + first));
+			Assert.Null (Find (tag + "_" + (first + 1)));
+			foreach (int slot in new [] { first, first + 1 })
+				Assert.Equal (1f, Find (tag == "Fillbottle" ? "Box" : "Box1").transform.GetChild (slot).localScale.x);
+		}
 	}
 
 	[Fact]

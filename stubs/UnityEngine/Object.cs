@@ -89,10 +89,16 @@ namespace UnityEngine
 		/// <summary>Calls the named method on every MonoBehaviour of this object, private ones too.</summary>
 		public void SendMessage (string methodName)
 		{
+			SendMessage (methodName, null);
+		}
+
+		/// <summary>The same, handing the method the value when one is given.</summary>
+		public void SendMessage (string methodName, object value)
+		{
 			if (!activeInHierarchy) return;
 			bool heard = false;
 			foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour> ().ToList ())
-				heard |= Player.Call (behaviour, methodName);
+				heard |= value == null ? Player.Call (behaviour, methodName) : Player.Call (behaviour, methodName, value);
 			if (!heard) Player.Print ("SendMessage " + methodName + " has no receiver!");
 		}
 
@@ -187,6 +193,9 @@ namespace UnityEngine
 
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild (int index) { return children [index]; }
+
+		/// <summary>The child of that name, active or not; null when there is none.</summary>
+		public Transform Find (string name) { return children.FirstOrDefault (c => c.name == name); }
 
 		public Vector3 position {
 			get { return parentTransform == null ? localPosition : parentTransform.TransformPoint (localPosition); }
