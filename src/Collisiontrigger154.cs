@@ -73,16 +73,16 @@ public class Collisiontrigger154 : MonoBehaviour {
 	void Update (){
 
 		}
-	void moveBackgrounds1(GameObject bottle){
+	void removeBottle(GameObject bottle){
 		Destroy(bottle, 0.8f);
-		Invoke ("scalinfgs",0.8f);
+		Invoke ("showBoxChild",0.8f);
 	}
 	/// <summary>
 	/// Runs 0.8 s after the drop tween ends, as the landed bottle is removed: shows the next child
 	/// of "Box", counted by this script's own i (the first drop shows child 1), so each drop gets
 	/// its own slot.
 	/// </summary>
-	void scalinfgs(){
+	void showBoxChild(){
 		
 		i++;
 		GameObject.Find("Box").transform.GetChild(i).transform.localScale = new Vector3(1f,1f,1f);
@@ -95,18 +95,18 @@ public class Collisiontrigger154 : MonoBehaviour {
 		
 		
 	}
-	void moveBackgrounds123(GameObject bottle){
+	void removeBottle1(GameObject bottle){
 		Destroy(bottle, 0.4f);
-		Invoke ("scalinfgs123",0.4f);
+		Invoke ("showBox1Child",0.4f);
 	}
 	
 	
 	
 	/// <summary>
-	/// Same as scalinfgs for the second bottle kind, using "Box1" and this script's j after a 0.4 s
+	/// Same as showBoxChild for the second bottle kind, using "Box1" and this script's j after a 0.4 s
 	/// wait.
 	/// </summary>
-	void scalinfgs123(){
+	void showBox1Child(){
 		
 		j++;
 		GameObject.Find("Box1").transform.GetChild(j).transform.localScale = new Vector3(1f,1f,1f);
@@ -159,9 +159,9 @@ public class Collisiontrigger154 : MonoBehaviour {
 			other1.transform.localScale = new Vector3(0.6f,0.6f,0.6f);
 			// Reparenting to this target makes the following local-space moves relative to it.
 			other.gameObject.transform.parent = this.gameObject.transform;
-			// oncomplete calls moveBackgrounds1 on this object, which starts the reveal chain once
+			// oncomplete calls removeBottle on this object, which starts the reveal chain once
 			// the bottle lands.
-			iTween.MoveTo (other1.gameObject, iTween.Hash ("y", -0.67f, "time", 1f,"delay",0.4f, "looptype", iTween.LoopType.none, "oncomplete", "moveBackgrounds1", "oncompletetarget", this.gameObject, "oncompleteparams", other1));
+			iTween.MoveTo (other1.gameObject, iTween.Hash ("y", -0.67f, "time", 1f,"delay",0.4f, "looptype", iTween.LoopType.none, "oncomplete", "removeBottle", "oncompletetarget", this.gameObject, "oncompleteparams", other1));
 			// At 9, 15, 22 and 28 drops the "Bottles" shelf scrolls right to bring the next items
 			// on screen.
 			if (GameManager.Instance.i == 9) {
@@ -210,7 +210,7 @@ public class Collisiontrigger154 : MonoBehaviour {
 			other.gameObject.transform.localPosition = new Vector2 (-3.862751f, 0.9598413f);
 			other.gameObject.transform.localScale = new Vector3(0.7f,0.7f,0.7f);
 			other.gameObject.transform.parent = this.gameObject.transform;
-			iTween.MoveTo (other.gameObject, iTween.Hash ("y", -0.67f, "time", 1f, "looptype", iTween.LoopType.none, "oncomplete", "moveBackgrounds123", "oncompletetarget", this.gameObject, "oncompleteparams", other1));
+			iTween.MoveTo (other.gameObject, iTween.Hash ("y", -0.67f, "time", 1f, "looptype", iTween.LoopType.none, "oncomplete", "removeBottle1", "oncompletetarget", this.gameObject, "oncompleteparams", other1));
 			
 			if (GameManager.Instance.j == 9) {
 				iTween.MoveTo (GameObject.Find ("Bottlesss1"), iTween.Hash ("x", 12.4f, "time", 2f, "delay", 0.4f, "easeType", iTween.EaseType.easeOutBack, "looptype", iTween.LoopType.none));
@@ -224,7 +224,7 @@ public class Collisiontrigger154 : MonoBehaviour {
 				iTween.MoveTo (GameObject.Find ("Bottlesss1"), iTween.Hash ("x", 23.67f, "time", 2f, "delay", 0.4f, "easeType", iTween.EaseType.easeOutBack, "looptype", iTween.LoopType.none));
 				
 			}
-			// The second shelf ends at 29 drops, one fewer than the first, while scalinfgs123
+			// The second shelf ends at 29 drops, one fewer than the first, while showBox1Child
 			// still checks j == 30.
 			if (GameManager.Instance.j == 29) {
 				other.gameObject.transform.localScale = new Vector3(0f,0f,0f);
