@@ -437,7 +437,7 @@ void OnMouseDrag()
 							GameObject.Find("ClickSound").GetComponent<AudioSource>().Play();
 							GameObject.Find ("Oilbottle").transform.localScale = new Vector3(1f,1f,1f);
 							GameManager.Instance.check15 = false;
-							GameObject.Find ("Game_Play").GetComponent<Game_Play>().oilbottllefunction();
+							GameObject.Find ("Game_Play").GetComponent<Game_Play>().oilbottlefunction();
 						}
 					}
 				}

@@ -35,9 +35,9 @@ public class Game_Play : MonoBehaviour
 		// arrives at 4.4s.
 		Invoke ("pansounds", 3.4f);
 		// Lights the flame at 1s, partway through the knob turn, which runs from 0.2s to 2.2s.
-		Invoke ("pansounds1", 1f);
+		Invoke ("lightflame", 1f);
 	}
-	void pansounds1()
+	void lightflame()
 	{
 		GameObject.Find ("Chulha1").GetComponent<tk2dSpriteAnimator> ().Play ();
 		GameObject.Find ("Chulha1").transform.localScale = new Vector3(1f,1f,1f);
@@ -54,7 +54,7 @@ public class Game_Play : MonoBehaviour
 		GameObject.Find ("Arrow1").GetComponent<tk2dSprite> ().color = new Color(1f, 1f, 1f, 1f);
 		GameObject.Find ("Oilbottle").AddComponent<DDrag> ();
 	}
-	public void oilbottllefunction()
+	public void oilbottlefunction()
 	{
 		iTween.RotateTo(GameObject.Find ("Oilbottle"), iTween.Hash ("z", 90.0f,"time", 1.4f,"delay",0.4f,"easetype",iTween.EaseType.linear,"oncomplete","playoilparticles","oncompletetarget",this.gameObject));
     }
@@ -73,27 +73,27 @@ public class Game_Play : MonoBehaviour
 		GameObject.Find ("oilSound").GetComponent<AudioSource> ().Stop ();
 		GameObject.Find ("sSmokeparticle").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("SmokeSound").GetComponent<AudioSource> ().Play ();
-		iTween.RotateTo(GameObject.Find ("Oilbottle"), iTween.Hash ("z", 0.0f,"time", 1.4f,"delay",0.4f,"easetype",iTween.EaseType.linear,"oncomplete","moveout","oncompletetarget",this.gameObject));
+		iTween.RotateTo(GameObject.Find ("Oilbottle"), iTween.Hash ("z", 0.0f,"time", 1.4f,"delay",0.4f,"easetype",iTween.EaseType.linear,"oncomplete","closebottle","oncompletetarget",this.gameObject));
     }
-	void moveout()
+	void closebottle()
 	{
 		// Parenting the cover to the bottle makes its local target relative to the bottle, and the
-		// cover then leaves with the bottle in moveout123.
+		// cover then leaves with the bottle in movebottleout.
 		GameObject.Find ("cover").transform.parent = 	GameObject.Find ("Oilbottle").transform;
-		iTween.MoveTo(GameObject.Find ("cover"), iTween.Hash ("x",-0.1847243f,"y",1.268545f,"time",0.5f,"delay",0f,"islocal",true,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","moveout123","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find ("cover"), iTween.Hash ("x",-0.1847243f,"y",1.268545f,"time",0.5f,"delay",0f,"islocal",true,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","movebottleout","oncompletetarget",this.gameObject));
 	}
-	void moveout123()
+	void movebottleout()
 	{
-		iTween.MoveTo(GameObject.Find ("Oilbottle"),iTween.Hash ("x",9.12f,"y",0.9f,"time",1.4f,"delay",1f,"easetype",iTween.EaseType.linear,"oncomplete","playstarsss","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find ("Oilbottle"),iTween.Hash ("x",9.12f,"y",0.9f,"time",1.4f,"delay",1f,"easetype",iTween.EaseType.linear,"oncomplete","playstars","oncompletetarget",this.gameObject));
     }
-	void playstarsss()
+	void playstars()
 	{
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("StarSound").GetComponent<AudioSource> ().Play ();
 		// This is the same resting spot Plate1 later slides into.
-		iTween.MoveTo(GameObject.Find ("Plate"), iTween.Hash ("x",2.904505f,"y",1.053847f,"time",1.4f,"delay",1f,"easetype",iTween.EaseType.linear,"oncomplete","arroeshow","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find ("Plate"), iTween.Hash ("x",2.904505f,"y",1.053847f,"time",1.4f,"delay",1f,"easetype",iTween.EaseType.linear,"oncomplete","kabbabddrag","oncompletetarget",this.gameObject));
     }
-	void arroeshow()
+	void kabbabddrag()
 	{
 		iTween.ShakeScale(GameObject.Find ("Plate"), iTween.Hash ("x",0.02f, "y",0.02f,"z",0.02f, "time",1f,"delay",0.5f, "looptype",iTween.LoopType.none));
 		GameObject.Find ("Arrow3").GetComponent<tk2dSprite> ().color = new Color(1f, 1f, 1f, 1f);
@@ -136,13 +136,13 @@ public class Game_Play : MonoBehaviour
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("StarSound").GetComponent<AudioSource> ().Play ();
 		// Sends the first plate 7 units to the right of its rest x before Plate1 comes in.
-		iTween.MoveTo(GameObject.Find ("Plate"), iTween.Hash ("x",9.904505f,"y",1.053847f,"time",1.4f,"delay",1f,"easetype",iTween.EaseType.linear,"oncomplete","nextitemss","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find ("Plate"), iTween.Hash ("x",9.904505f,"y",1.053847f,"time",1.4f,"delay",1f,"easetype",iTween.EaseType.linear,"oncomplete","nextplate","oncompletetarget",this.gameObject));
     }
-	void nextitemss()
+	void nextplate()
 	{
-		iTween.MoveTo(GameObject.Find ("Plate1"), iTween.Hash ("x",2.904505f,"y",1.053847f,"time",1.4f,"delay",1f,"easetype",iTween.EaseType.linear,"oncomplete","arroeshow12","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find ("Plate1"), iTween.Hash ("x",2.904505f,"y",1.053847f,"time",1.4f,"delay",1f,"easetype",iTween.EaseType.linear,"oncomplete","burgerddrag","oncompletetarget",this.gameObject));
     }
-	void arroeshow12()
+	void burgerddrag()
 	{
 		iTween.ShakeScale(GameObject.Find ("Plate1"), iTween.Hash ("x",0.02f, "y",0.02f,"z",0.02f, "time",1f,"delay",0.5f, "looptype",iTween.LoopType.none));
 		GameObject.Find ("Arrow3").GetComponent<tk2dSprite> ().color = new Color(1f, 1f, 1f, 1f);
@@ -157,16 +157,16 @@ public class Game_Play : MonoBehaviour
 	{
 		// The endless shake is stopped first so it cannot fight the move into place.
 		iTween.Stop (GameObject.Find ("Burger"));
-		iTween.MoveTo(GameObject.Find ("Burger"), iTween.Hash ("x",-0.04670548f,"y",-0.1175663f,"time",0.5f,"delay",0f,"islocal",true,"easetype",iTween.EaseType.linear,"oncomplete","playpartsss","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find ("Burger"), iTween.Hash ("x",-0.04670548f,"y",-0.1175663f,"time",0.5f,"delay",0f,"islocal",true,"easetype",iTween.EaseType.linear,"oncomplete","shownextbutton","oncompletetarget",this.gameObject));
     }
-	void playpartsss()
+	void shownextbutton()
 	{
 		GameObject.Find ("Starsparticles").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("StarSound").GetComponent<AudioSource> ().Play ();
 		// The button moves in only after the burger has settled. Only its x changes.
-		iTween.MoveTo(GameObject.Find ("Next_button"), iTween.Hash ("x",2.04f,"time",0.5f,"delay",0f,"islocal",true,"easetype",iTween.EaseType.linear,"oncomplete","ddsscala","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find ("Next_button"), iTween.Hash ("x",2.04f,"time",0.5f,"delay",0f,"islocal",true,"easetype",iTween.EaseType.linear,"oncomplete","buttoneffect","oncompletetarget",this.gameObject));
     }
-	void ddsscala()
+	void buttoneffect()
 	{
 		GameObject.Find ("Next_button").AddComponent<FrontArrowEffect>();
 	}
