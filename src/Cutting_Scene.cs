@@ -105,22 +105,22 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"scale1",
+			"stopcutting",
 			"oncompletetarget",
 			base.gameObject
 		}));
 
 		// The knife sound starts 0.3 s in, during the 1 s delay before the knife moves, so audio
 		// leads the motion.
-		base.Invoke("particle123", 0.3f);
+		base.Invoke("knifesound", 0.3f);
 	}
 
-	private void particle123()
+	private void knifesound()
 	{
 		GameObject.Find("KnifeSound").GetComponent<AudioSource>().Play();
 	}
 
-	private void scale1()
+	private void stopcutting()
 	{
 		GameObject.Find("cuttingparticles").GetComponent<ParticleSystem>().Stop();
 
@@ -128,10 +128,10 @@ public class Cutting_Scene : MonoBehaviour
 
 		// The 0.34 s pause lets the stopped particles and sound fade before the cut bun replaces
 		// the whole buns.
-		base.Invoke("scalingss", 0.34f);
+		base.Invoke("showcut", 0.34f);
 	}
 
-	private void scalingss()
+	private void showcut()
 	{
 		GameObject.Find("cut1").transform.localScale = new Vector3(1.1f, 1.1f, 1.1f);
 
@@ -151,13 +151,13 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"playstarss",
+			"playstars",
 			"oncompletetarget",
 			base.gameObject
 		}));
 	}
 
-	private void playstarss()
+	private void playstars()
 	{
 		GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().Play();
 
@@ -175,13 +175,13 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"arroeshow",
+			"kabbabddrag",
 			"oncompletetarget",
 			base.gameObject
 		}));
 	}
 
-	private void arroeshow()
+	private void kabbabddrag()
 	{
 		iTween.ShakeScale(GameObject.Find("Plate1"), iTween.Hash(new object[] {
 			"x",
@@ -218,10 +218,10 @@ public class Cutting_Scene : MonoBehaviour
 
 		GameObject.Find("StarSound").GetComponent<AudioSource>().Play();
 
-		base.Invoke("child", 1f);
+		base.Invoke("plate1out", 1f);
 	}
 
-	private void child()
+	private void plate1out()
 	{
 		// Parenting the kabbab to cut1 makes it stay on the bun once the player's drag ends and
 		// the plate moves away.
@@ -239,13 +239,13 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"nextitemssss",
+			"nextitems",
 			"oncompletetarget",
 			base.gameObject
 		}));
 	}
 
-	private void nextitemssss()
+	private void nextitems()
 	{
 		iTween.MoveTo(GameObject.Find("Spoon"), iTween.Hash(new object[] {
 			"x",
@@ -390,13 +390,13 @@ public class Cutting_Scene : MonoBehaviour
 			"looptype",
 			iTween.LoopType.none,
 			"oncomplete",
-			"stopvoicee",
+			"stopvoice",
 			"oncompletetarget",
 			base.gameObject
 		}));
 	}
 
-	private void stopvoicee()
+	private void stopvoice()
 	{
 		GameObject.Find("greensound").GetComponent<AudioSource>().Stop();
 
@@ -534,13 +534,13 @@ public class Cutting_Scene : MonoBehaviour
 			"looptype",
 			iTween.LoopType.none,
 			"oncomplete",
-			"stopvoicee1",
+			"stopvoice1",
 			"oncompletetarget",
 			base.gameObject
 		}));
 	}
 
-	private void stopvoicee1()
+	private void stopvoice1()
 	{
 		GameObject.Find("greensound").GetComponent<AudioSource>().Stop();
 
@@ -571,13 +571,13 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"plplaystr",
+			"nextbowl1",
 			"oncompletetarget",
 			base.gameObject
 		}));
 	}
 
-	private void plplaystr()
+	private void nextbowl1()
 	{
 		GameObject.Find("Starsparticles").GetComponent<ParticleSystem>().Play();
 
@@ -595,13 +595,13 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"addragspoonbowl1",
+			"bowl1ddrag",
 			"oncompletetarget",
 			base.gameObject
 		}));
 	}
 
-	private void addragspoonbowl1()
+	private void bowl1ddrag()
 	{
 		GameObject.Find("layero").AddComponent<DDrag>();
 
@@ -616,10 +616,10 @@ public class Cutting_Scene : MonoBehaviour
 	{
 		UnityEngine.Object.Destroy(GameObject.Find("layero"), 2f);
 
-		base.Invoke("nextchild", 3f);
+		base.Invoke("bowl1out", 3f);
 	}
 
-	private void nextchild()
+	private void bowl1out()
 	{
 		// Moving olayer under BG keeps it in the scene after its owner layero is destroyed or
 		// moved away.
@@ -637,13 +637,13 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"plplaystr123",
+			"nextbowl2",
 			"oncompletetarget",
 			base.gameObject
 		}));
 	}
 
-	private void plplaystr123()
+	private void nextbowl2()
 	{
 		// Bowl left the screen earlier; it is destroyed only here, after the second bowl has also
 		// left, so nothing still animates it.
@@ -665,13 +665,13 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"addragspoonbowl2",
+			"bowl2ddrag",
 			"oncompletetarget",
 			base.gameObject
 		}));
 	}
 
-	private void addragspoonbowl2()
+	private void bowl2ddrag()
 	{
 		GameObject.Find("t1").AddComponent<DDrag>();
 
@@ -682,10 +682,10 @@ public class Cutting_Scene : MonoBehaviour
 
 	public void t1function()
 	{
-		base.Invoke("movet11231", 1f);
+		base.Invoke("movet2", 1f);
 	}
 
-	private void movet11231()
+	private void movet2()
 	{
 		GameObject.Find("ClickSound").GetComponent<AudioSource>().Play();
 
@@ -714,10 +714,10 @@ public class Cutting_Scene : MonoBehaviour
 
 		// 2.34 s covers the 0.3 s delay plus 0.5 s move with room to spare before t1 and t2 are
 		// reparented.
-		base.Invoke("playstars1212", 2.34f);
+		base.Invoke("bowl2out", 2.34f);
 	}
 
-	private void playstars1212()
+	private void bowl2out()
 	{
 		// Reparenting both toppings to BG before Bowl2 leaves keeps them on screen instead of
 		// going off with the bowl.
@@ -741,13 +741,13 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"nextbowlssasa",
+			"nextbowl3",
 			"oncompletetarget",
 			base.gameObject
 		}));
 	}
 
-	private void nextbowlssasa()
+	private void nextbowl3()
 	{
 		iTween.MoveTo(GameObject.Find("Bowl3"), iTween.Hash(new object[] {
 			"x",
@@ -781,10 +781,10 @@ public class Cutting_Scene : MonoBehaviour
 
 	public void M1function()
 	{
-		base.Invoke("makeshildm12", 1.5f);
+		base.Invoke("bowl3out", 1.5f);
 	}
 
-	private void makeshildm12()
+	private void bowl3out()
 	{
 		// As with t1 and t2, M1 and M2 move under BG so they stay when Bowl3 slides out.
 		GameObject.Find("M1").transform.parent = GameObject.Find("BG").transform;
@@ -807,13 +807,13 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"lastbowlss",
+			"nextbowl4",
 			"oncompletetarget",
 			base.gameObject
 		}));
 	}
 
-	private void lastbowlss()
+	private void nextbowl4()
 	{
 		iTween.MoveTo(GameObject.Find("Bowl4"), iTween.Hash(new object[] {
 			"x",
@@ -842,10 +842,10 @@ public class Cutting_Scene : MonoBehaviour
 
 	public void Bowl4function()
 	{
-		base.Invoke("particlesmerat", 0.45f);
+		base.Invoke("pourpieces", 0.45f);
 	}
 
-	private void particlesmerat()
+	private void pourpieces()
 	{
 		GameObject.Find("pieceparticle").GetComponent<ParticleSystem>().Play();
 
@@ -864,7 +864,7 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"moveput",
+			"stoppieces",
 			"oncompletetarget",
 			base.gameObject
 		}));
@@ -900,7 +900,7 @@ public class Cutting_Scene : MonoBehaviour
 		}));
 	}
 
-	private void moveput()
+	private void stoppieces()
 	{
 		GameObject.Find("pieceparticle").GetComponent<ParticleSystem>().Stop();
 
@@ -969,7 +969,7 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"bottledrag",
+			"bottlearrow",
 			"oncompletetarget",
 			base.gameObject
 		}));
@@ -979,7 +979,7 @@ public class Cutting_Scene : MonoBehaviour
 	/// Unlike the other steps no drag is added; the bottle is used through its tk2dButton, which
 	/// calls BottleAction.
 	/// </summary>
-	private void bottledrag()
+	private void bottlearrow()
 	{
 		GameObject.Find("Arrow9").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 	}
@@ -1039,7 +1039,7 @@ public class Cutting_Scene : MonoBehaviour
 			"looptype",
 			iTween.LoopType.none,
 			"oncomplete",
-			"stoppathmoveee",
+			"stoppathmove",
 			"oncompletetarget",
 			base.gameObject
 		}));
@@ -1066,7 +1066,7 @@ public class Cutting_Scene : MonoBehaviour
 		GameObject.Find("botleparticles").GetComponent<ParticleSystem>().Play();
 	}
 
-	private void stoppathmoveee()
+	private void stoppathmove()
 	{
 		GameObject.Find("sauceSound").GetComponent<AudioSource>().Stop();
 
@@ -1109,10 +1109,10 @@ public class Cutting_Scene : MonoBehaviour
 
 		GameObject.Find("StarSound").GetComponent<AudioSource>().Play();
 
-		base.Invoke("nextbottlemovess12", 1f);
+		base.Invoke("nextbottle", 1f);
 	}
 
-	private void nextbottlemovess12()
+	private void nextbottle()
 	{
 		iTween.MoveTo(GameObject.Find("Bottle1"), iTween.Hash(new object[] {
 			"x",
@@ -1126,13 +1126,13 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"bottledrag1",
+			"bottlearrow1",
 			"oncompletetarget",
 			base.gameObject
 		}));
 	}
 
-	private void bottledrag1()
+	private void bottlearrow1()
 	{
 		GameObject.Find("Arrow9").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 	}
@@ -1196,7 +1196,7 @@ public class Cutting_Scene : MonoBehaviour
 			"looptype",
 			iTween.LoopType.none,
 			"oncomplete",
-			"stoppathmoveee1",
+			"stoppathmove1",
 			"oncompletetarget",
 			base.gameObject
 		}));
@@ -1217,7 +1217,7 @@ public class Cutting_Scene : MonoBehaviour
 		}));
 	}
 
-	private void stoppathmoveee1()
+	private void stoppathmove1()
 	{
 		GameObject.Find("sauceSound").GetComponent<AudioSource>().Stop();
 
@@ -1274,13 +1274,13 @@ public class Cutting_Scene : MonoBehaviour
 			"easetype",
 			iTween.EaseType.linear,
 			"oncomplete",
-			"ddsscala",
+			"buttoneffect",
 			"oncompletetarget",
 			base.gameObject
 		}));
 	}
 
-	private void ddsscala()
+	private void buttoneffect()
 	{
 		// FrontArrowEffect is added once the button is in place so its effect starts from the
 		// final position.
