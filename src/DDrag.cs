@@ -34,8 +34,6 @@ public class DDrag : MonoBehaviour
         // an object at (1,2) grabbed at world (0.5,2) gets offset (0.5,0) and so does not jump to
         // the cursor.
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
-        Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-        Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
         // This is a static field, so all draggables share it. OnMouseUp restores this object to
         // this value. It stays correct only while one object is dragged at a time, because a
         // second OnMouseDown overwrites it.
@@ -1297,8 +1295,6 @@ void OnMouseDrag()
 
 void OnMouseUp()
 {
-	Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-	Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 	// Every release snaps the object back to where it was grabbed. A successful drop survives this
 	// only because its MoveTo tween, started during the drag, keeps running and carries the object
 	// to its target after the snap.
